@@ -15,6 +15,15 @@ namespace Light_Controller_2
         }
 
         //Buttons and Threads
+        private void Open_Serial_Click(object sender, EventArgs e)
+        {
+            // Every sending button clicks this first, so a click on an open port does nothing.
+            if (serialPort1.IsOpen == false)
+            {
+                serialPort1.Open();
+            }
+        }
+
         private void Close_Serial_Click(object sender, EventArgs e)
         {
             serialPort1.Close();
@@ -35,7 +44,41 @@ namespace Light_Controller_2
         }
 
         //  Light Commands
+        //  Light State
+        // Bank 1 (line0 0x01) and bank 2 (line0 0x02); a set bit is a lit group.
+        private byte[] light_state = new byte[2];
+        private Random random = new Random();
+
+        private void Bit_ON(ushort line0, uint line1)
+        {
+            light_state[line0 - 1] |= (byte)line1;
+        }
+
+        private void Bit_OFF(ushort line0, uint line1)
+        {
+            light_state[line0 - 1] &= (byte)~line1;
+        }
+
+        // The whole state goes out as one frame: bank 1, then bank 2.
+        private void send()
+        {
+            serialPort1.Write(light_state, 0, 2);
+        }
+
         //  Bit Scenes
+        private void Big_Bush_ON(bool send_light_state)
+        {
+            ushort line0 = 0x01;
+            uint line1 = 0x01;
+
+            Bit_ON(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
         private void Big_Bush_OFF(bool send_light_state)
         {
             ushort line0 = 0x01;
@@ -52,12 +95,38 @@ namespace Light_Controller_2
 
         }
 
+        private void Mid_Left_Bush_ON(bool send_light_state)
+        {
+            ushort line0 = 0x01;
+            uint line1 = 0x02;
+
+            Bit_ON(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
         private void Mid_Left_Bush_OFF(bool send_light_state)
         {
             ushort line0 = 0x01;
             uint line1 = 0x02;
 
             Bit_OFF(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
+        private void Light_Post_ON(bool send_light_state)
+        {
+            ushort line0 = 0x01;
+            uint line1 = 0x04;
+
+            Bit_ON(line0, line1);
 
             if (send_light_state == true)
             {
@@ -78,12 +147,38 @@ namespace Light_Controller_2
             }
         }
 
+        private void Deer_ON(bool send_light_state)
+        {
+            ushort line0 = 0x01;
+            uint line1 = 0x08;
+
+            Bit_ON(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
         private void Deer_OFF(bool send_light_state)
         {
             ushort line0 = 0x01;
             uint line1 = 0x08;
 
             Bit_OFF(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
+        private void Left_Bush_ON(bool send_light_state)
+        {
+            ushort line0 = 0x01;
+            uint line1 = 0x10;
+
+            Bit_ON(line0, line1);
 
             if (send_light_state == true)
             {
@@ -104,12 +199,38 @@ namespace Light_Controller_2
             }
         }
 
+        private void Mid_Right_Bush_ON(bool send_light_state)
+        {
+            ushort line0 = 0x01;
+            uint line1 = 0x20;
+
+            Bit_ON(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
         private void Mid_Right_Bush_OFF(bool send_light_state)
         {
             ushort line0 = 0x01;
             uint line1 = 0x20;
 
             Bit_OFF(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
+        private void Right_Icicles_ON(bool send_light_state)
+        {
+            ushort line0 = 0x01;
+            uint line1 = 0x40;
+
+            Bit_ON(line0, line1);
 
             if (send_light_state == true)
             {
@@ -130,12 +251,38 @@ namespace Light_Controller_2
             }
         }
 
+        private void Mid_Icicles_ON(bool send_light_state)
+        {
+            ushort line0 = 0x01;
+            uint line1 = 0x80;
+
+            Bit_ON(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
         private void Mid_Icicles_OFF(bool send_light_state)
         {
             ushort line0 = 0x01;
             uint line1 = 0x80;
 
             Bit_OFF(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
+        private void Left_Pavers_ON(bool send_light_state)
+        {
+            ushort line0 = 0x02;
+            uint line1 = 0x01;
+
+            Bit_ON(line0, line1);
 
             if (send_light_state == true)
             {
@@ -156,12 +303,38 @@ namespace Light_Controller_2
             }
         }
 
+        private void Big_Tree_ON(bool send_light_state)
+        {
+            ushort line0 = 0x02;
+            uint line1 = 0x02;
+
+            Bit_ON(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
         private void Big_Tree_OFF(bool send_light_state)
         {
             ushort line0 = 0x02;
             uint line1 = 0x02;
 
             Bit_OFF(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
+        private void Right_Bush_ON(bool send_light_state)
+        {
+            ushort line0 = 0x02;
+            uint line1 = 0x04;
+
+            Bit_ON(line0, line1);
 
             if (send_light_state == true)
             {
@@ -182,12 +355,38 @@ namespace Light_Controller_2
             }
         }
 
+        private void Right_3_Trees_ON(bool send_light_state)
+        {
+            ushort line0 = 0x02;
+            uint line1 = 0x08;
+
+            Bit_ON(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
         private void Right_3_Trees_OFF(bool send_light_state)
         {
             ushort line0 = 0x02;
             uint line1 = 0x08;
 
             Bit_OFF(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
+        private void Left_3_Trees_ON(bool send_light_state)
+        {
+            ushort line0 = 0x02;
+            uint line1 = 0x10;
+
+            Bit_ON(line0, line1);
 
             if (send_light_state == true)
             {
@@ -208,6 +407,19 @@ namespace Light_Controller_2
             }
         }
 
+        private void Porch_ON(bool send_light_state)
+        {
+            ushort line0 = 0x02;
+            uint line1 = 0x20;
+
+            Bit_ON(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
         private void Porch_OFF(bool send_light_state)
         {
             ushort line0 = 0x02;
@@ -221,12 +433,38 @@ namespace Light_Controller_2
             }
         }
 
+        private void Left_Icicles_ON(bool send_light_state)
+        {
+            ushort line0 = 0x02;
+            uint line1 = 0x40;
+
+            Bit_ON(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
         private void Left_Icicles_OFF(bool send_light_state)
         {
             ushort line0 = 0x02;
             uint line1 = 0x40;
 
             Bit_OFF(line0, line1);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
+        private void Right_Pavers_ON(bool send_light_state)
+        {
+            ushort line0 = 0x02;
+            uint line1 = 0x80;
+
+            Bit_ON(line0, line1);
 
             if (send_light_state == true)
             {
@@ -305,6 +543,18 @@ namespace Light_Controller_2
             Mid_Left_Bush_OFF(false);
             Mid_Right_Bush_OFF(false);
             Right_Bush_OFF(false);
+
+            if (send_light_state == true)
+            {
+                send();
+            }
+        }
+
+        private void All_Icicles_ON(bool send_light_state)
+        {
+            Mid_Icicles_ON(false);
+            Right_Icicles_ON(false);
+            Left_Icicles_ON(false);
 
             if (send_light_state == true)
             {
@@ -494,6 +744,36 @@ namespace Light_Controller_2
             }
         }
 
+        /// <summary>
+        /// Each repeat stages all off, lights the given number of different groups picked at random,
+        /// and sends them as one frame.
+        /// </summary>
+        private void Random_Lights(int increment, int repeats, int lights)
+        {
+            while (repeats > 0)
+            {
+                All_OFF(false);
+
+                int lit = 0;
+                while (lit < lights)
+                {
+                    ushort line0 = (ushort)random.Next(1, 3);
+                    uint line1 = 1u << random.Next(8);
+
+                    // A group already picked is skipped, so the frame has exactly that many lit.
+                    if ((light_state[line0 - 1] & line1) == 0)
+                    {
+                        Bit_ON(line0, line1);
+                        ++lit;
+                    }
+                }
+                send();
+                Thread.Sleep(increment);
+
+                --repeats;
+            }
+        }
+
         //  Call Songs!      
         private void All_OFF_Button_Click(object sender, EventArgs e)
         {
@@ -503,11 +783,47 @@ namespace Light_Controller_2
 
         private void All_ON_Button_Click(object sender, EventArgs e)
         {
-            // Unlike All_OFF_Button_Click, this sends without opening the port first, so it
-            // depends on the port already being open.
+            Open_Serial.PerformClick();
             All_ON(true);
         }
        
+        private void Wizards_In_Winter_Click(object sender, EventArgs e)
+        {
+            Play_Song("Wizards In Winter.wav", WIW);
+        }
+
+        private void Jingle_Bells_Remix_Click(object sender, EventArgs e)
+        {
+            Play_Song("Jingle Bells Remix.wav", JBR);
+        }
+
+        private void Let_It_Snow_Click(object sender, EventArgs e)
+        {
+            Play_Song("Let It Snow.wav", LIS);
+        }
+
+        private void Here_Comes_Santa_Claus_Click(object sender, EventArgs e)
+        {
+            Play_Song("Here Comes Santa Claus.wav", HCSC);
+        }
+
+        /// <summary>
+        /// The song file is found by its plain name in the program's folder. Its worker runs the
+        /// light pattern, and a click while that pattern still runs only restarts the song.
+        /// </summary>
+        private void Play_Song(string song_file, BackgroundWorker song_pattern)
+        {
+            Open_Serial.PerformClick();
+
+            axWindowsMediaPlayer1.URL = song_file;
+            axWindowsMediaPlayer1.Ctlcontrols.play();
+
+            if (!song_pattern.IsBusy)
+            {
+                song_pattern.RunWorkerAsync();
+            }
+        }
+
         private void Run_Show_Click(object sender, EventArgs e)
         {
             // Starts the first song through its button handler, then arms only WIW_Timer. The
@@ -648,6 +964,72 @@ namespace Light_Controller_2
                     break;
                 }
             }
+        }
+
+        //  Song Patterns
+        // Each pattern is finite and ends inside the song's five-minute slot. Each step starts from
+        // all off, staged. Stop cancels the worker, which is checked between the steps.
+        private void Run_Song_Pattern(BackgroundWorker song_pattern, int passes, params Action[] steps)
+        {
+            while (passes > 0 && song_pattern.CancellationPending == false)
+            {
+                foreach (Action step in steps)
+                {
+                    if (song_pattern.CancellationPending == false)
+                    {
+                        All_OFF(false);
+                        step();
+                    }
+                }
+                --passes;
+            }
+
+            // Like a pass of the pattern loop, a song ends all on, and so does a step still
+            // running when Stop has sent all on.
+            All_ON(true);
+        }
+
+        // About 3 minutes: 9 passes of 20.4 s.
+        private void WIW_DoWork(object sender, DoWorkEventArgs e)
+        {
+            Run_Song_Pattern(WIW, 9,
+                () => Clockwise_All(150, 4),
+                () => Left_To_Right_Small_Bushes(150, 4),
+                () => Color_To_White(200, 10),
+                () => Random_Lights(200, 20, 5),
+                () => Clockwise_Right_Side(100, 10));
+        }
+
+        // About 3 minutes: 12 passes of 15.1 s.
+        private void JBR_DoWork(object sender, DoWorkEventArgs e)
+        {
+            Run_Song_Pattern(JBR, 12,
+                () => Color_To_White(250, 8),
+                () => Left_To_Right_Small_Bushes(200, 3),
+                () => { All_ON(true); Thread.Sleep(250); All_OFF(true); Thread.Sleep(250); },
+                () => Random_Lights(250, 16, 4),
+                () => Clockwise_All(200, 2));
+        }
+
+        // About 3 minutes: 8 passes of 22 s.
+        private void LIS_DoWork(object sender, DoWorkEventArgs e)
+        {
+            Run_Song_Pattern(LIS, 8,
+                () => { All_Whites_ON(true); Thread.Sleep(4000); },
+                () => Random_Lights(1000, 8, 6),
+                () => Color_To_White(1000, 3),
+                () => Clockwise_Right_Side(500, 2));
+        }
+
+        // About 3 minutes: 10 passes of 18.25 s.
+        private void HCSC_DoWork(object sender, DoWorkEventArgs e)
+        {
+            Run_Song_Pattern(HCSC, 10,
+                () => Clockwise_All(250, 3),
+                () => { Porch_ON(true); Thread.Sleep(1000); },
+                () => Clockwise_Right_Side(200, 5),
+                () => Random_Lights(300, 15, 8),
+                () => { All_Color_ON(true); Thread.Sleep(2000); });
         }
 
         private void Now_Playing_Reset_Tick(object sender, EventArgs e)
