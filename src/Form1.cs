@@ -984,8 +984,8 @@ namespace Light_Controller_2
                 --passes;
             }
 
-            // Like a pass of the pattern loop, a song ends all on, and so does a step still
-            // running when Stop has sent all on.
+            // A song ends all on, as a pass of the pattern loop does. After Stop this also follows
+            // the frames of a step that ran on past Stop's own all on.
             All_ON(true);
         }
 
