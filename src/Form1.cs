@@ -48,21 +48,33 @@ namespace Light_Controller_2
         // Bank 1 (line0 0x01) and bank 2 (line0 0x02); a set bit is a lit group.
         private byte[] light_state = new byte[2];
         private Random random = new Random();
+        // The UI and the workers share the state: each change, each send, All_ON, All_OFF and
+        // each random frame hold this lock, so no frame is torn and no two writes cross.
+        private object light_lock = new object();
 
         private void Bit_ON(ushort line0, uint line1)
         {
-            light_state[line0 - 1] |= (byte)line1;
+            lock (light_lock)
+            {
+                light_state[line0 - 1] |= (byte)line1;
+            }
         }
 
         private void Bit_OFF(ushort line0, uint line1)
         {
-            light_state[line0 - 1] &= (byte)~line1;
+            lock (light_lock)
+            {
+                light_state[line0 - 1] &= (byte)~line1;
+            }
         }
 
         // The whole state goes out as one frame: bank 1, then bank 2.
         private void send()
         {
-            serialPort1.Write(light_state, 0, 2);
+            lock (light_lock)
+            {
+                serialPort1.Write(light_state, 0, 2);
+            }
         }
 
         //  Bit Scenes
@@ -487,53 +499,59 @@ namespace Light_Controller_2
         //  All Scenes
         private void All_ON(bool send_light_state)
         {
-            // Every group is set with send off, then the whole state goes out in one send(). All
-            // sixteen groups change in the same frame instead of one at a time.
-            Big_Bush_ON(false);
-            Right_Pavers_ON(false);
-            Left_Icicles_ON(false);
-            Porch_ON(false);
-            Left_3_Trees_ON(false);
-            Right_3_Trees_ON(false);
-            Right_Bush_ON(false);
-            Big_Tree_ON(false);
-            Left_Pavers_ON(false);
-            Mid_Icicles_ON(false);
-            Right_Icicles_ON(false);
-            Mid_Right_Bush_ON(false);
-            Left_Bush_ON(false);
-            Deer_ON(false);
-            Light_Post_ON(false);
-            Mid_Left_Bush_ON(false);
-
-            if (send_light_state == true)
+            lock (light_lock)
             {
-                send();
+                // Every group is set with send off, then the whole state goes out in one send(). All
+                // sixteen groups change in the same frame instead of one at a time.
+                Big_Bush_ON(false);
+                Right_Pavers_ON(false);
+                Left_Icicles_ON(false);
+                Porch_ON(false);
+                Left_3_Trees_ON(false);
+                Right_3_Trees_ON(false);
+                Right_Bush_ON(false);
+                Big_Tree_ON(false);
+                Left_Pavers_ON(false);
+                Mid_Icicles_ON(false);
+                Right_Icicles_ON(false);
+                Mid_Right_Bush_ON(false);
+                Left_Bush_ON(false);
+                Deer_ON(false);
+                Light_Post_ON(false);
+                Mid_Left_Bush_ON(false);
+
+                if (send_light_state == true)
+                {
+                    send();
+                }
             }
         }
 
         private void All_OFF(bool send_light_state)
         {
-            Big_Bush_OFF(false);
-            Right_Pavers_OFF(false);
-            Left_Icicles_OFF(false);
-            Porch_OFF(false);
-            Left_3_Trees_OFF(false);
-            Right_3_Trees_OFF(false);
-            Right_Bush_OFF(false);
-            Big_Tree_OFF(false);
-            Left_Pavers_OFF(false);
-            Mid_Icicles_OFF(false);
-            Right_Icicles_OFF(false);
-            Mid_Right_Bush_OFF(false);
-            Left_Bush_OFF(false);
-            Deer_OFF(false);
-            Light_Post_OFF(false);
-            Mid_Left_Bush_OFF(false);
-
-            if (send_light_state == true)
+            lock (light_lock)
             {
-                send();
+                Big_Bush_OFF(false);
+                Right_Pavers_OFF(false);
+                Left_Icicles_OFF(false);
+                Porch_OFF(false);
+                Left_3_Trees_OFF(false);
+                Right_3_Trees_OFF(false);
+                Right_Bush_OFF(false);
+                Big_Tree_OFF(false);
+                Left_Pavers_OFF(false);
+                Mid_Icicles_OFF(false);
+                Right_Icicles_OFF(false);
+                Mid_Right_Bush_OFF(false);
+                Left_Bush_OFF(false);
+                Deer_OFF(false);
+                Light_Post_OFF(false);
+                Mid_Left_Bush_OFF(false);
+
+                if (send_light_state == true)
+                {
+                    send();
+                }
             }
         }
 
@@ -752,22 +770,27 @@ namespace Light_Controller_2
         {
             while (repeats > 0)
             {
-                All_OFF(false);
-
-                int lit = 0;
-                while (lit < lights)
+                // Held from all off to the send, so no other scene can light a group the picks
+                // still wait for.
+                lock (light_lock)
                 {
-                    ushort line0 = (ushort)random.Next(1, 3);
-                    uint line1 = 1u << random.Next(8);
+                    All_OFF(false);
 
-                    // A group already picked is skipped, so the frame has exactly that many lit.
-                    if ((light_state[line0 - 1] & line1) == 0)
+                    int lit = 0;
+                    while (lit < lights)
                     {
-                        Bit_ON(line0, line1);
-                        ++lit;
+                        ushort line0 = (ushort)random.Next(1, 3);
+                        uint line1 = 1u << random.Next(8);
+
+                        // A group already picked is skipped, so the frame has exactly that many lit.
+                        if ((light_state[line0 - 1] & line1) == 0)
+                        {
+                            Bit_ON(line0, line1);
+                            ++lit;
+                        }
                     }
+                    send();
                 }
-                send();
                 Thread.Sleep(increment);
 
                 --repeats;

@@ -132,6 +132,33 @@ namespace Light_Controller_2.Tests
             Assert_No_Frame();
         }
 
+        // A worker sends its scenes while All ON is clicked: each frame goes out whole, and no send
+        // fails.
+        [Test]
+        public void All_On_Clicked_While_A_Worker_Sends_Goes_Out_In_Whole_Frames()
+        {
+            Click("Open_Serial");
+            Thread worker = new Thread(() =>
+            {
+                for (int repeat = 0; repeat < 300; ++repeat)
+                {
+                    Call("All_OFF", true);
+                }
+            });
+            worker.Start();
+            for (int repeat = 0; repeat < 300; ++repeat)
+            {
+                Click("All_ON_Button");
+            }
+            worker.Join();
+
+            for (int repeat = 0; repeat < 600; ++repeat)
+            {
+                string frame = Next_Frame();
+                Assert.IsTrue(frame == All_On || frame == All_Off, "torn frame " + frame);
+            }
+        }
+
         [Test]
         public void Run_Patterns_Starts_With_All_On_All_Off_And_The_Small_Bush_Chase()
         {
