@@ -45,26 +45,26 @@ namespace Light_Controller_2
 
         //  Light Commands
         //  Light State
-        // Bank 1 (line0 0x01) and bank 2 (line0 0x02); a set bit is a lit group.
+        // Bank 1 and bank 2; a set bit is a lit group.
         private byte[] light_state = new byte[2];
         private Random random = new Random();
         // The UI and the workers share the state: each change, each send, All_ON, All_OFF and
         // each random frame hold this lock, so no frame is torn and no two writes cross.
         private object light_lock = new object();
 
-        private void Bit_ON(ushort line0, uint line1)
+        private void Bit_ON(ushort bank, uint bit)
         {
             lock (light_lock)
             {
-                light_state[line0 - 1] |= (byte)line1;
+                light_state[bank - 1] |= (byte)bit;
             }
         }
 
-        private void Bit_OFF(ushort line0, uint line1)
+        private void Bit_OFF(ushort bank, uint bit)
         {
             lock (light_lock)
             {
-                light_state[line0 - 1] &= (byte)~line1;
+                light_state[bank - 1] &= (byte)~bit;
             }
         }
 
@@ -80,10 +80,10 @@ namespace Light_Controller_2
         //  Bit Scenes
         private void Big_Bush_ON(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x01;
+            ushort bank = 0x01;
+            uint bit = 0x01;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -93,10 +93,10 @@ namespace Light_Controller_2
 
         private void Big_Bush_OFF(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x01;
+            ushort bank = 0x01;
+            uint bit = 0x01;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             // Passing false only changes the stored state. Composite scenes use this to batch many
             // changes into a single send().
@@ -109,10 +109,10 @@ namespace Light_Controller_2
 
         private void Mid_Left_Bush_ON(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x02;
+            ushort bank = 0x01;
+            uint bit = 0x02;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -122,10 +122,10 @@ namespace Light_Controller_2
 
         private void Mid_Left_Bush_OFF(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x02;
+            ushort bank = 0x01;
+            uint bit = 0x02;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -135,10 +135,10 @@ namespace Light_Controller_2
 
         private void Light_Post_ON(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x04;
+            ushort bank = 0x01;
+            uint bit = 0x04;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -148,10 +148,10 @@ namespace Light_Controller_2
 
         private void Light_Post_OFF(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x04;
+            ushort bank = 0x01;
+            uint bit = 0x04;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -161,10 +161,10 @@ namespace Light_Controller_2
 
         private void Deer_ON(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x08;
+            ushort bank = 0x01;
+            uint bit = 0x08;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -174,10 +174,10 @@ namespace Light_Controller_2
 
         private void Deer_OFF(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x08;
+            ushort bank = 0x01;
+            uint bit = 0x08;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -187,10 +187,10 @@ namespace Light_Controller_2
 
         private void Left_Bush_ON(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x10;
+            ushort bank = 0x01;
+            uint bit = 0x10;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -200,10 +200,10 @@ namespace Light_Controller_2
 
         private void Left_Bush_OFF(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x10;
+            ushort bank = 0x01;
+            uint bit = 0x10;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -213,10 +213,10 @@ namespace Light_Controller_2
 
         private void Mid_Right_Bush_ON(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x20;
+            ushort bank = 0x01;
+            uint bit = 0x20;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -226,10 +226,10 @@ namespace Light_Controller_2
 
         private void Mid_Right_Bush_OFF(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x20;
+            ushort bank = 0x01;
+            uint bit = 0x20;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -239,10 +239,10 @@ namespace Light_Controller_2
 
         private void Right_Icicles_ON(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x40;
+            ushort bank = 0x01;
+            uint bit = 0x40;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -252,10 +252,10 @@ namespace Light_Controller_2
 
         private void Right_Icicles_OFF(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x40;
+            ushort bank = 0x01;
+            uint bit = 0x40;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -265,10 +265,10 @@ namespace Light_Controller_2
 
         private void Mid_Icicles_ON(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x80;
+            ushort bank = 0x01;
+            uint bit = 0x80;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -278,10 +278,10 @@ namespace Light_Controller_2
 
         private void Mid_Icicles_OFF(bool send_light_state)
         {
-            ushort line0 = 0x01;
-            uint line1 = 0x80;
+            ushort bank = 0x01;
+            uint bit = 0x80;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -291,10 +291,10 @@ namespace Light_Controller_2
 
         private void Left_Pavers_ON(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x01;
+            ushort bank = 0x02;
+            uint bit = 0x01;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -304,10 +304,10 @@ namespace Light_Controller_2
 
         private void Left_Pavers_OFF(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x01;
+            ushort bank = 0x02;
+            uint bit = 0x01;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -317,10 +317,10 @@ namespace Light_Controller_2
 
         private void Big_Tree_ON(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x02;
+            ushort bank = 0x02;
+            uint bit = 0x02;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -330,10 +330,10 @@ namespace Light_Controller_2
 
         private void Big_Tree_OFF(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x02;
+            ushort bank = 0x02;
+            uint bit = 0x02;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -343,10 +343,10 @@ namespace Light_Controller_2
 
         private void Right_Bush_ON(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x04;
+            ushort bank = 0x02;
+            uint bit = 0x04;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -356,10 +356,10 @@ namespace Light_Controller_2
 
         private void Right_Bush_OFF(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x04;
+            ushort bank = 0x02;
+            uint bit = 0x04;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -369,10 +369,10 @@ namespace Light_Controller_2
 
         private void Right_3_Trees_ON(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x08;
+            ushort bank = 0x02;
+            uint bit = 0x08;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -382,10 +382,10 @@ namespace Light_Controller_2
 
         private void Right_3_Trees_OFF(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x08;
+            ushort bank = 0x02;
+            uint bit = 0x08;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -395,10 +395,10 @@ namespace Light_Controller_2
 
         private void Left_3_Trees_ON(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x10;
+            ushort bank = 0x02;
+            uint bit = 0x10;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -408,10 +408,10 @@ namespace Light_Controller_2
 
         private void Left_3_Trees_OFF(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x10;
+            ushort bank = 0x02;
+            uint bit = 0x10;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -421,10 +421,10 @@ namespace Light_Controller_2
 
         private void Porch_ON(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x20;
+            ushort bank = 0x02;
+            uint bit = 0x20;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -434,10 +434,10 @@ namespace Light_Controller_2
 
         private void Porch_OFF(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x20;
+            ushort bank = 0x02;
+            uint bit = 0x20;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -447,10 +447,10 @@ namespace Light_Controller_2
 
         private void Left_Icicles_ON(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x40;
+            ushort bank = 0x02;
+            uint bit = 0x40;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -460,10 +460,10 @@ namespace Light_Controller_2
 
         private void Left_Icicles_OFF(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x40;
+            ushort bank = 0x02;
+            uint bit = 0x40;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -473,10 +473,10 @@ namespace Light_Controller_2
 
         private void Right_Pavers_ON(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x80;
+            ushort bank = 0x02;
+            uint bit = 0x80;
 
-            Bit_ON(line0, line1);
+            Bit_ON(bank, bit);
 
             if (send_light_state == true)
             {
@@ -486,10 +486,10 @@ namespace Light_Controller_2
 
         private void Right_Pavers_OFF(bool send_light_state)
         {
-            ushort line0 = 0x02;
-            uint line1 = 0x80;
+            ushort bank = 0x02;
+            uint bit = 0x80;
 
-            Bit_OFF(line0, line1);
+            Bit_OFF(bank, bit);
 
             if (send_light_state == true)
             {
@@ -779,13 +779,13 @@ namespace Light_Controller_2
                     int lit = 0;
                     while (lit < lights)
                     {
-                        ushort line0 = (ushort)random.Next(1, 3);
-                        uint line1 = 1u << random.Next(8);
+                        ushort bank = (ushort)random.Next(1, 3);
+                        uint bit = 1u << random.Next(8);
 
                         // A group already picked is skipped, so the frame has exactly that many lit.
-                        if ((light_state[line0 - 1] & line1) == 0)
+                        if ((light_state[bank - 1] & bit) == 0)
                         {
-                            Bit_ON(line0, line1);
+                            Bit_ON(bank, bit);
                             ++lit;
                         }
                     }
