@@ -73,7 +73,7 @@ namespace Light_Controller_2
         {
             lock (light_lock)
             {
-                serialPort1.Write(light_state, 0, 2);
+                serialPort1.Write(light_state, 0, light_state.Length);
             }
         }
 
@@ -1060,7 +1060,7 @@ namespace Light_Controller_2
             // The player status is compared as a display string. This check runs every second
             // while the show is active, so the text box switches to the waiting message whenever a
             // song ends before its five-minute slot is up.
-            if (axWindowsMediaPlayer1.status.ToString() == "Stopped")
+            if (axWindowsMediaPlayer1.status == "Stopped")
             {
                 textBox1.Text = "Next song will start soon.";
             }
