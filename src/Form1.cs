@@ -981,7 +981,7 @@ namespace Light_Controller_2
 
                 // Cancellation is checked only here, after the full sequence and the two-minute
                 // hold, so a cancel request waits for the rest of the pass. Nothing in this
-                // worker's shown setup enables cancellation support.
+                // worker's setup enables cancellation support.
                 if (Run_Patterns_Thread.CancellationPending == true)
                 {
                     break;
